@@ -344,6 +344,8 @@ namespace helpgen8
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1610809354)]
 		public virtual extern void SetFocusOnHelpEditorForm();
+
+		public virtual extern event __CHelpGenPopupMenu_HelpGenClientCallBackEventHandler HelpGenClientCallBack;
 	}
 
 	/// <summary>
@@ -495,6 +497,8 @@ namespace helpgen8
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1610809390)]
 		public virtual extern int SetFocusOnHelpEditorForm();
+
+		public virtual extern event __CHelpGenServer_HelpGenClientCallBackEventHandler HelpGenClientCallBack;
 	}
 
 	[ComImport]
