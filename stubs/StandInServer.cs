@@ -20,6 +20,8 @@ namespace helpgen8.Stubs
 
         public static void Register()
         {
+            Register(typeof(CHelpGenServerClass), () => new CHelpGenServerStandIn());
+            Register(typeof(CHelpGenPopupMenuClass), () => new CHelpGenPopupMenuStandIn());
             Register(typeof(CHelpGenServerProxyClass), () => new CHelpGenServerProxyStandIn());
             Register(typeof(CHelpPrjSourceItemClass), () => new CHelpPrjSourceItemStandIn());
             Register(typeof(CTraceLogClass), () => new CTraceLogStandIn());
@@ -40,9 +42,12 @@ namespace helpgen8.Stubs
             Log.WriteLine(member + "(" + string.Join(", ", args.Select(Format)) + ")");
         }
 
-        internal static string Variant(object value)
+        /// <summary>
+        /// Not a string, so Write does not quote it.
+        /// </summary>
+        internal static FormattableString Variant(object value)
         {
-            return value == null ? "null" : Format(value) + " as " + value.GetType().Name;
+            return value == null ? null : (FormattableString)$"{Format(value)} as {value.GetType().Name}";
         }
 
         private static string Format(object value)

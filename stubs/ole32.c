@@ -2,9 +2,11 @@
  * Stand-in for the part of the COM runtime that Mono lacks on Linux: activation. The COM server
  * is a Windows program and is not rebuilt here; the stand-in server in this folder registers a
  * class factory for each coclass with CoRegisterClassObject, and CoCreateInstance, which Mono
- * calls for new on a coclass, asks that factory for the object.
+ * calls for new on a coclass, asks that factory for the object. WrapComIdentity gives the
+ * stand-in's connection points the COM identity that a real server's have.
  */
 #include <stdint.h>
+#include <stdlib.h>
 #include <string.h>
 
 typedef int32_t HRESULT;
@@ -75,4 +77,57 @@ HRESULT CoCreateInstance(const GUID *rclsid, IUnknown *outer, uint32_t context, 
 	hr = factory->vtbl->CreateInstance(factory, outer, riid, ppv);
 	factory->vtbl->unknown.Release((IUnknown *)factory);
 	return hr;
+}
+
+/*
+ * A COM identity of its own for an object of the stand-in server, which Mono would otherwise hand
+ * back to managed callers as the managed object itself: QueryInterface answers IUnknown with the
+ * wrapper and forwards every other IID to the wrapped object; the last Release releases it.
+ */
+typedef struct {
+	const IUnknownVtbl *vtbl;
+	uint32_t refs;
+	IUnknown *inner;
+} Identity;
+
+static const GUID IID_IUnknown = {{0, 0, 0, 0, 0, 0, 0, 0, 0xC0, 0, 0, 0, 0, 0, 0, 0x46}};
+
+static uint32_t identity_add_ref(IUnknown *self)
+{
+	return __sync_add_and_fetch(&((Identity *)self)->refs, 1);
+}
+
+static uint32_t identity_release(IUnknown *self)
+{
+	Identity *identity = (Identity *)self;
+	uint32_t refs = __sync_sub_and_fetch(&identity->refs, 1);
+	if (refs == 0) {
+		identity->inner->vtbl->Release(identity->inner);
+		free(identity);
+	}
+	return refs;
+}
+
+static HRESULT identity_query_interface(IUnknown *self, const GUID *riid, void **ppv)
+{
+	if (memcmp(riid, &IID_IUnknown, sizeof(GUID)) == 0) {
+		identity_add_ref(self);
+		*ppv = self;
+		return 0;
+	}
+	return ((Identity *)self)->inner->vtbl->QueryInterface(((Identity *)self)->inner, riid, ppv);
+}
+
+static const IUnknownVtbl identity_vtbl = {identity_query_interface, identity_add_ref, identity_release};
+
+/* Takes over the caller's reference to inner; the wrapper starts with one reference. */
+IUnknown *WrapComIdentity(IUnknown *inner)
+{
+	Identity *identity = malloc(sizeof(Identity));
+	if (identity == NULL)
+		return NULL;
+	identity->vtbl = &identity_vtbl;
+	identity->refs = 1;
+	identity->inner = inner;
+	return (IUnknown *)identity;
 }
