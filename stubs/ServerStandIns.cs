@@ -81,8 +81,6 @@ namespace helpgen8.Stubs
     [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
     public class CHelpGenServerStandIn : _CHelpGenServer, IConnectionPointContainerStandIn
     {
-        private const int MainWindowHwnd = 0x10010;
-
         private readonly ConnectionPoint connectionPoint = new ConnectionPoint(typeof(__CHelpGenServer).GUID);
 
         private static int Command(string member)
@@ -164,7 +162,7 @@ namespace helpgen8.Stubs
         public int GetWindowHwnd(int vlngHostAppMainWindowHwnd, string vstrComponentWindowCaption, int vlngFormHwnd)
         {
             StandInServer.Write("GetWindowHwnd", vlngHostAppMainWindowHwnd, vstrComponentWindowCaption, vlngFormHwnd);
-            return vlngFormHwnd != 0 ? vlngFormHwnd : MainWindowHwnd;
+            return vlngFormHwnd != 0 ? vlngFormHwnd : vlngHostAppMainWindowHwnd;
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace helpgen8.Tests
             CHelpGenServer server = new CHelpGenServer();
             int max = 1, borderWidth = 2, menuHeight = 3;
 
-            Assert.Equal(0x10010, server.GetWindowHwnd(100, "Main"));
+            Assert.Equal(100, server.GetWindowHwnd(100, "Main"));
             Assert.Equal(200, server.GetWindowHwnd(100, "Main", 200));
             server.GetNonClientMetrics(2, ref max, ref borderWidth, ref menuHeight);
 
