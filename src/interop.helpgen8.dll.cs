@@ -60,7 +60,6 @@ namespace helpgen8
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			// Interface ID of the source interface whose connection point is requested. It must
 			// match the event interface that the sink helper implements.
 			System.Guid interfaceId = new System.Guid(new byte[]
@@ -82,8 +81,7 @@ namespace helpgen8
 				151,
 				19
 			});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out connectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out this.m_ConnectionPoint);
 			// The list is created only here, so it is null whenever no connection point is held.
 			// remove_HelpGenClientCallBack relies on that null check.
 			this.m_aEventSinkHelpers = new ArrayList();
@@ -201,7 +199,6 @@ namespace helpgen8
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			System.Guid interfaceId = new System.Guid(new byte[]
 			{
 				171,
@@ -221,8 +218,7 @@ namespace helpgen8
 				197,
 				190
 			});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out connectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out this.m_ConnectionPoint);
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 
