@@ -161,7 +161,7 @@ namespace helpgen8
 
 		public void Dispose()
 		{
-			this.Finalize();
+			this.UnadviseAll();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -291,7 +291,7 @@ namespace helpgen8
 
 		public void Dispose()
 		{
-			this.Finalize();
+			this.UnadviseAll();
 			GC.SuppressFinalize(this);
 		}
 	}

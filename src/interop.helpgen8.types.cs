@@ -62,7 +62,7 @@ namespace helpgen8
 		/// Unadvises every sink still held and releases the connection point, as removing the last
 		/// sink does, so that a later add calls Init again.
 		/// </summary>
-		public void Finalize()
+		public void UnadviseAll()
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -99,7 +99,7 @@ namespace helpgen8
 			}
 		}
 
-		public void Finalize()
+		public void UnadviseAll()
 		{
 			System.Threading.Monitor.Enter(this);
 			try
